@@ -39,7 +39,7 @@ namespace Stubs
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest manifest, DbCommandTree tree)
         {
             var row = tree is DbQueryCommandTree query ? ((CollectionType)query.Query.ResultType.EdmType).TypeUsage
-                : (tree as DbInsertCommandTree)?.Returning?.ResultType ?? (tree as DbUpdateCommandTree)?.Returning?.ResultType;
+                : (tree as DbInsertCommandTree)?.Returning?.ResultType;
             return new Definition(Inner.CreateCommandDefinition(manifest, tree).CreateCommand(),
                 (row?.EdmType as RowType)?.Properties.ToArray() ?? new EdmProperty[0]);
         }
