@@ -6,7 +6,6 @@ using System.Data.Entity.Infrastructure;
 using System.Data.Entity.ModelConfiguration.Conventions;
 using System.IO;
 using System.Linq;
-using System.Xml;
 using System.Xml.Linq;
 using DATA;
 
